@@ -44,11 +44,7 @@ namespace Windows.Foundation.Diagnostics
             };
         }
 
-        public Task SaveToFileAsync(StorageFolder folder, string fileName)
-        {
-            File.WriteAllLines(Path.Combine(folder.Path, fileName), _lines);
-            return Task.CompletedTask;
-        }
+        public Task SaveToFileAsync(StorageFolder folder, string fileName) => Task.Run(() => File.WriteAllLines(Path.Combine(folder.Path, fileName), _lines));
 
         public void Dispose() => _lines.Clear();
     }

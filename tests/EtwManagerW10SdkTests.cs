@@ -29,6 +29,7 @@ namespace Tests
                 manager.Write("m", level);
             }
             await manager.SaveToFile();
+            manager.Stop();
             Assert.Equal(new[] { "Information\tC\tm", "Warning\tC\tm", "Error\tC\tm" }, File.ReadAllLines(SavedFile));
         }
 

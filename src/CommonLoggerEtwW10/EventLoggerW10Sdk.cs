@@ -79,7 +79,7 @@ namespace CommonLoggerSDK.Core
 
             var folder = await StorageFolder.GetFolderFromPathAsync(directory);
 
-            _loggingSession?.SaveToFileAsync(folder, fileName + ETW_EXTENSION);
+            await (_loggingSession?.SaveToFileAsync(folder, fileName + ETW_EXTENSION) ?? Task.CompletedTask);
         }
 
         /// <summary>
