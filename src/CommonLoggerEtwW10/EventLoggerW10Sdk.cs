@@ -19,7 +19,7 @@ namespace CommonLoggerSDK.Core
         /// <summary>
         /// Windows Logging Session
         /// </summary>
-        private string _sessionName { get; set; }
+        private string _sessionName;
         const string ETW_EXTENSION = ".etl";
         const string CONFIG_DATE_RENDER = "${date:format=yyyy-MM-dd}";
 
